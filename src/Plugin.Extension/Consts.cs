@@ -1,0 +1,16 @@
+namespace Plugin.Extension
+{
+    public static class Consts
+    {
+        public const int PluginLicenseModuleId = 21016318;
+        public const string IikoUserPin = "YOUR_USER_PIN";
+        public const string SentryDsn = "https://YOUR_SENTRY_KEY@sentry.example/33";
+        public const string ElkUrl = "https://logs.example";
+        public const string ReleaseVersion = "2.27";
+        public const string ReleaseType = "dev";
+
+        public const string ProjectName = "iiko-bit";
+        public const string SourceName = "plugin";
+        public const string PluginName = "Plugin.BeInTouch";
+    }
+}
