@@ -1,4 +1,4 @@
-// Stand-in for the iikoFront plugin API (Resto.Front.Api), which no registry serves: the log writes to standard output.
+// Stand-in for the iikoFront plugin API (Resto.Front.Api): the log writes to standard output.
 using System;
 
 namespace Resto.Front.Api

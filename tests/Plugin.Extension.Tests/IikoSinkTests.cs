@@ -22,13 +22,14 @@ namespace Plugin.Extension.Tests
                 logger.Error("Failed {Code}", 2.5);
                 logger.Error(new InvalidOperationException("boom"), "Crashed");
                 logger.Debug("Debug {Value}", 3.5);
+                logger.Fatal("Down");
             }
             finally
             {
                 Console.SetOut(original);
             }
 
-            var expected = "INFO Total 1,5\nERROR Failed 2,5\nERROR Crashed boom\nWARN Debug 3,5\n";
+            var expected = "INFO Total 1,5\nERROR Failed 2,5\nERROR Crashed boom\nWARN Debug 3,5\nERROR Down\n";
             Assert.Equal(expected.Replace("\n", Environment.NewLine), output.ToString());
         }
     }
